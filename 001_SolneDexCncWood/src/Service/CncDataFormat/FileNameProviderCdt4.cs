@@ -1,3 +1,4 @@
+using SolneDex.CncUtils.Model.FileNamimg;
 using Autodesk.Revit.DB;
 
 namespace SolneDex.CncWood.Service.CncDataFormat;
