@@ -1,0 +1,8 @@
+namespace SolneDex.Revit.FramingDimensioning.BusinessLogic.Measure.Enums
+{
+    public enum MeasurementCategory
+    {
+        NotSloped,
+        Sloped,
+    }
+}
