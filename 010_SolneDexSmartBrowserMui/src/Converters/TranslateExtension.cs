@@ -23,6 +23,10 @@ namespace SolneDex.SmartBrowser.Mui.Converters
         /// Starts empty so an unset postfix leaves the looked-up text unchanged.
         /// </summary>
         private string _postfix = "";//后缀
+        /// <summary>
+        /// Starts empty so an unset prefix leaves the looked-up text unchanged.
+        /// </summary>
+        private string _prefix = "";
         public TranslateExtension() { }
 
         public TranslateExtension(string key, string defaultValue)
@@ -46,13 +50,18 @@ namespace SolneDex.SmartBrowser.Mui.Converters
             get => _postfix;
             set => _postfix = value;
         }
+        public string Prefix
+        {
+            get => _prefix;
+            set => _prefix = value;
+        }
         public bool ToUpper { get; set; } = false;
 
         public override object ProvideValue(IServiceProvider serviceProvider)
         {
-            // A null default selects the one-argument lookup. The postfix is appended either way,
-            // before upper-casing, so it gets capitalized too.
-            string result = _defaultValue != null ? Localization.GetString(_key, _defaultValue) + _postfix : Localization.GetString(_key) + _postfix;
+            // A null default selects the one-argument lookup. The prefix and postfix are added either
+            // way, before upper-casing, so they get capitalized too.
+            string result = _defaultValue != null ? _prefix + Localization.GetString(_key, _defaultValue) + _postfix : _prefix + Localization.GetString(_key) + _postfix;
             if (ToUpper)
             {
                 // The parameterless ToUpper follows the current culture, so the casing can differ

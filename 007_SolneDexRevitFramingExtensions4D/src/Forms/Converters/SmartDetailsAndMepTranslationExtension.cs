@@ -1,5 +1,6 @@
 using System;
 using System.Resources;
+using SolneDex.SmartBrowser.Mui.Converters;
 
 namespace SolneDex.Revit.FramingExtensions4D.Forms.Converters
 {

@@ -1,4 +1,3 @@
-using SolneDex.BimCore.Config;
 using SolneDex.BimCore.Enums;
 using SolneDex.BimCore.Models.Parameters;
 using Autodesk.Revit.DB;
