@@ -1,5 +1,4 @@
 using SolneDex.Revit.FramingExtensions4D.Classes.Helpers;
-using SolneDex.Revit.FramingExtensions4D.Classes.Managers;
 using Autodesk.Revit.DB;
 
 namespace SolneDex.Revit.FramingExtensions4D.Classes.Framing.Update

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using SolneDex.CollectionExtensions;
 using SolneDex.Revit.FramingDimensioning.Classes.Aux;
 using SolneDex.Revit.FramingExtensions4D.Classes.Mark;
 using SolneDex.Wpf.Extensions.EventsHandlers.WeakAction;

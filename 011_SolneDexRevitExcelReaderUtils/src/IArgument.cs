@@ -1,0 +1,7 @@
+namespace SolneDex.Common.Utils
+{
+    public interface IArgument<T>
+    {
+        T Value { get; }
+    }
+}
