@@ -1,4 +1,6 @@
+using System.Collections.Concurrent;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 using System.Resources;
 using System.Runtime.CompilerServices;
@@ -14,6 +16,11 @@ namespace Ac.Mui
     public static class Localization
     {
         private const string ResourcesExtension = ".resources";
+
+        // One set of resource managers per assembly and case rule, so each keeps the resources it
+        // has read instead of reading them again on every lookup.
+        private static readonly ConcurrentDictionary<(Assembly, bool), ResourceManager[]> ResourceManagers =
+            new ConcurrentDictionary<(Assembly, bool), ResourceManager[]>();
 
         /// <summary>Looks up in the calling assembly.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -64,17 +71,16 @@ namespace Ac.Mui
             {
                 return null;
             }
-            foreach (string resourceName in assembly.GetManifestResourceNames())
+            ResourceManager[] managers = ResourceManagers.GetOrAdd((assembly, ignoreCase), key => key.Item1.GetManifestResourceNames()
+                .Where(name => name.EndsWith(ResourcesExtension))
+                .Select(name => new ResourceManager(name.Substring(0, name.Length - ResourcesExtension.Length), key.Item1) { IgnoreCase = key.Item2 })
+                .ToArray());
+            foreach (ResourceManager resources in managers)
             {
-                if (resourceName.EndsWith(ResourcesExtension))
+                string text = resources.GetString(mlCode, culture);
+                if (text != null)
                 {
-                    string baseName = resourceName.Substring(0, resourceName.Length - ResourcesExtension.Length);
-                    var resources = new ResourceManager(baseName, assembly) { IgnoreCase = ignoreCase };
-                    string text = resources.GetString(mlCode, culture);
-                    if (text != null)
-                    {
-                        return text;
-                    }
+                    return text;
                 }
             }
             return null;
