@@ -19,6 +19,9 @@ namespace Tallenex.Revit.Framing4D.UI.ViewModels
     /// </summary>
     public class HostObjAttributesInfoExtended : HostObjAttributesInfoBase
     {
+        [System.Runtime.InteropServices.DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(System.IntPtr hObject);
+
         [XmlIgnore] public BitmapSource PreviewImage { get; set; }
 
         /// <summary>
@@ -61,11 +64,21 @@ namespace Tallenex.Revit.Framing4D.UI.ViewModels
 
             if (bm != null)
             {
-                PreviewImage = Imaging.CreateBitmapSourceFromHBitmap(
-                    bm.GetHbitmap(),
-                    System.IntPtr.Zero,
-                    Int32Rect.Empty,
-                    BitmapSizeOptions.FromWidthAndHeight(32, 32));
+                // The GDI handle and the bitmap are released once the BitmapSource holds a copy.
+                var hBitmap = bm.GetHbitmap();
+                try
+                {
+                    PreviewImage = Imaging.CreateBitmapSourceFromHBitmap(
+                        hBitmap,
+                        System.IntPtr.Zero,
+                        Int32Rect.Empty,
+                        BitmapSizeOptions.FromWidthAndHeight(32, 32));
+                }
+                finally
+                {
+                    DeleteObject(hBitmap);
+                    bm.Dispose();
+                }
             }
         }
     }
