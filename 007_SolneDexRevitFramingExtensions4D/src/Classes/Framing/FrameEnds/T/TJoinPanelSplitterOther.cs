@@ -296,9 +296,12 @@ namespace SolneDex.Revit.FramingExtensions4D.Classes.Framing.FrameEnds.T
             int plateNubmer = 0;
             foreach (var plate in plateSettings.Block.Definition.Items)
             {
+                // A plate with no split entry maps no rows, so its rows are left unsplit.
+                var split = plateSplitSettings?.PlateSplitData?.ElementAtOrDefault(plateNubmer);
                 for (int i = 0; i < plate.JoinItemDefinition.Count; i++)
                 {
-                    t_Butt_Split.Add(new PlateAndSplitSettings(plateRowNumber, plate, plateSplitSettings.PlateSplitData[plateNubmer]));
+                    if (split != null)
+                        t_Butt_Split.Add(new PlateAndSplitSettings(plateRowNumber, plate, split));
                     plateRowNumber++;
                 }
                 plateNubmer++;

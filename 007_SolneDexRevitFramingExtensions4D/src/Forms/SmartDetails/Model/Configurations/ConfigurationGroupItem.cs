@@ -19,7 +19,7 @@ namespace SolneDex.Revit.FramingExtensions4D.Forms.SmartDetails.Model.Configurat
 
 		public static ConfigurationGroupItem GetNotAssignedItem() => new("-1", Localization.GetString("labelNotAssigned"));
 
-		public bool IsValidConfigurationGroup() => !IsEqualTo(GetNotAssignedItem());
+		public bool IsValidConfigurationGroup() => !Equals(GetNotAssignedItem());
 
 		public override bool Equals(object obj) {
 			var item = obj as ConfigurationGroupItem;

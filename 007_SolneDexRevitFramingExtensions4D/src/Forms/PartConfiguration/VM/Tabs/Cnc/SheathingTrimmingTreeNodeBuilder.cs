@@ -23,10 +23,9 @@ public class SheathingTrimmingTreeNodeBuilder
     private string _treeImagesBasePath;
     
     /// <summary>
-    /// Static: UsingVisibilitySettings on any instance replaces the value for all builders, and
-    /// Provide reads whichever value was set last.
+    /// Set by UsingVisibilitySettings on this builder; null until then.
     /// </summary>
-    private static AdvancedExportSettingsVisibility _visibilitySettings = null;
+    private AdvancedExportSettingsVisibility _visibilitySettings = null;
 
     private SheathingTrimmingTreeNodeBuilder(TreeConfigMainWindow mainView)
     {
