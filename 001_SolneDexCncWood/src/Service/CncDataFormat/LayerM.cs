@@ -715,13 +715,14 @@ namespace SolneDex.CncWood.Service.CncDataFormat
                                                                                 // end), so nails move inward. A connected end uses
                                                                                 // the split offset and a free end uses the free-end
                                                                                 // offset. Away from ends, the saved side offset is
-                                                                                // used. The direction set here carries over to later
-                                                                                // points, because freedirecint is not reset.
+                                                                                // used along freedirecint. The end direction applies
+                                                                                // to this point alone.
+                                                                                var shiftDirection = freedirecint;
                                                                                 if (endType == CutPosition.StartPoint || endType == CutPosition.EndPoint) {
                                                                                     if (endType == CutPosition.StartPoint) {
-                                                                                        freedirecint = b.ParsedBeam.ParsedBeam.BP.Right.Normal;
+                                                                                        shiftDirection = b.ParsedBeam.ParsedBeam.BP.Right.Normal;
                                                                                     } else {
-                                                                                        freedirecint = b.ParsedBeam.ParsedBeam.BP.Left.Normal;
+                                                                                        shiftDirection = b.ParsedBeam.ParsedBeam.BP.Left.Normal;
                                                                                     }
                                                                                     if (endType == CutPosition.StartPoint && isStartConnected) {
                                                                                         freeEndOffsetNotZero = coreSplit;
@@ -732,7 +733,7 @@ namespace SolneDex.CncWood.Service.CncDataFormat
                                                                                     }
 
                                                                                 }
-                                                                                XYZ wallsidingCandidatPoint = layoutP.LayoutLocation + (freedirecint * freeEndOffsetNotZero);
+                                                                                XYZ wallsidingCandidatPoint = layoutP.LayoutLocation + (shiftDirection * freeEndOffsetNotZero);
                                                                                 try {
                                                                                     // The shifted point, cast along the plane normal,
                                                                                     // must land inside both the nailer's and the board's
@@ -895,7 +896,7 @@ namespace SolneDex.CncWood.Service.CncDataFormat
                 if (CollectionUtils.IsNullOrEmptyIList(this.SubFrames) == false) {
                     // Sub-frames are ordered by distance from the parent's left plane, that is,
                     // left to right along the frame.
-                    this.SubFrames = this.SubFrames.OrderBy(x => x.BLPbyFrameBP.DistanceTo(ProjectionUtils.PointProjectionOnPlane(ParentBP.Left, x.BLPbyFrameBP))).ToList();
+                    this.SubFrames = this.SubFrames.OrderBy(x => x.BLP.DistanceTo(ProjectionUtils.PointProjectionOnPlane(ParentBP.Left, x.BLP))).ToList();
                 }
 
 

@@ -30,19 +30,20 @@ namespace SolneDex.CncWood.Service.Frame.LayeredFrame
 
         public override FrameVectors GetFrameVectors()
         {
-            // Computed once and cached; if construction throws, the catch leaves the cache null,
-            // so null is returned and the next call tries again.
+            // Computed once and cached, from the first wall whose frame vectors can be built; a
+            // wall that throws is passed over. If every wall throws, the cache stays null, so
+            // null is returned and the next call tries again.
             if (_frameVectors == null)
             {
-                try
+                foreach (var item in _wallsAndFrames)
                 {
-                    foreach (var item in _wallsAndFrames)
+                    try
                     {
                         _frameVectors = new(item.FrameHost);
                         if (_frameVectors != null) break;
                     }
+                    catch { }
                 }
-                catch { }
             }
          
             return _frameVectors;
