@@ -291,19 +291,19 @@ namespace SolneDex.CncWood.Service.CncDataFormat
             // "WisH" cached property is missing or is not a boxed double, the remaining sills are
             // skipped and the ones already added stay.
             try {
-                foreach (var parsedEelementSill in ParsedHostLayer.Sills) {
+                foreach (var parsedElementSill in ParsedHostLayer.Sills) {
 
-                    var memderSill = new MemberM() {
+                    var memberSill = new MemberM() {
                         DocHolder = DocH,
-                        ParsedElement = parsedEelementSill,
+                        ParsedElement = parsedElementSill,
                         ParentLayer = this,
                         MemberType = ComponentType.WIS,
-                        Length = parsedEelementSill.L_by_Solids,
-                        Width = (double)parsedEelementSill.AdditionalCachedProperties["WisH"],
-                        Height = parsedEelementSill.H_by_Solids,
-                        CornerPoints = parsedEelementSill.CornerPoints
+                        Length = parsedElementSill.L_by_Solids,
+                        Width = (double)parsedElementSill.AdditionalCachedProperties["WisH"],
+                        Height = parsedElementSill.H_by_Solids,
+                        CornerPoints = parsedElementSill.CornerPoints
                     };
-                    Sills.Add(memderSill);
+                    Sills.Add(memberSill);
                 }
 
             } catch (Exception ex) {
@@ -324,7 +324,7 @@ namespace SolneDex.CncWood.Service.CncDataFormat
                 if (CollectionUtils.IsNullOrEmptyIList(parsedBeam.Cuts)) {
                     continue;
                 }
-                MemberM memder = new MemberM() {
+                MemberM member = new MemberM() {
                     DocHolder = DocH,
                     ParsedBeam = parsedBeam,
                     ParentLayer = this,
@@ -341,7 +341,7 @@ namespace SolneDex.CncWood.Service.CncDataFormat
                 };
                 // This always holds after the empty-cuts skip above.
                 if (parsedBeam.Cuts.Count != 0) {
-                    layerMembers.Add(memder);
+                    layerMembers.Add(member);
                 }
             }
             if (CollectionUtils.IsNullOrEmptyIList(layerMembers) == false) {
@@ -450,7 +450,7 @@ namespace SolneDex.CncWood.Service.CncDataFormat
                     foreach (var item in layerWithPanels.Sheets) {
                         var parsedsheat = item as ParsedSheat;
 
-                        MemberM memder = new MemberM() {
+                        MemberM member = new MemberM() {
                             DocHolder = DocH,
                             PartE = parsedsheat.E,
                             ParentLayer = this,
@@ -462,22 +462,22 @@ namespace SolneDex.CncWood.Service.CncDataFormat
                         // In a combined layer the sheets always export as insulation, whatever the
                         // designation says.
                         if (this.ParsedHostLayer is ParsedLayerCombined) {
-                            memder.MemberType = ComponentType.Insulation;
+                            member.MemberType = ComponentType.Insulation;
 
                         }
                         // Length is the bottom edge (bottom-left to bottom-right corner) and width
                         // is the left edge (bottom-left to top-left corner). Height is the whole
                         // layer thickness, not a per-sheet value.
-                        memder.Length = parsedsheat.CornerPoints.BLP.DistanceTo(parsedsheat.CornerPoints.BRP);
-                        memder.Width = parsedsheat.CornerPoints.BLP.DistanceTo(parsedsheat.CornerPoints.TLP);
-                        memder.Height = this.ParsedHostLayer.GetThickness();
+                        member.Length = parsedsheat.CornerPoints.BLP.DistanceTo(parsedsheat.CornerPoints.BRP);
+                        member.Width = parsedsheat.CornerPoints.BLP.DistanceTo(parsedsheat.CornerPoints.TLP);
+                        member.Height = this.ParsedHostLayer.GetThickness();
                         // Members without a "Material Index" parameter on the layer material keep
                         // their default index.
                         var materialIndexParameter = ParameterUtilsAc.GetParameter(this.ParsedHostLayer.GetLayerMaterial(), "Material Index");
                         if (materialIndexParameter != null) {
-                            memder.MaterialIndex = materialIndexParameter.AsInteger();
+                            member.MaterialIndex = materialIndexParameter.AsInteger();
                         }
-                        layerMembers.Add(memder);
+                        layerMembers.Add(member);
 
                     }
                     if (CollectionUtils.IsNullOrEmptyIList(layerMembers) == false) {
@@ -629,10 +629,10 @@ namespace SolneDex.CncWood.Service.CncDataFormat
 
                                                     foreach (var nailerLines in projectedNailerLines) {
                                                         bool toNailerConnectionsIsEmpty = false;
-                                                        Autodesk.Revit.DB.Plane pr1Loelf = null;
+                                                        Autodesk.Revit.DB.Plane pr1Left = null;
                                                         Autodesk.Revit.DB.Plane pr1Right = null;
 
-                                                        (nailerLines.Item2).BP.FindLeftRightSidePlanesForCutPossition(p, ref pr1Loelf, ref pr1Right);
+                                                        (nailerLines.Item2).BP.FindLeftRightSidePlanesForCutPossition(p, ref pr1Left, ref pr1Right);
 
                                                         // When the projected axes do not cross, the siding
                                                         // line is tested against the nailer's left side
@@ -640,7 +640,7 @@ namespace SolneDex.CncWood.Service.CncDataFormat
                                                         // way is marked as a fallback crossing.
                                                         var inter = IntersectionUtils.FindLineIntersectionsReal(cOnPlane, new List<Line>() { nailerLines.Item1 });
                                                         if (CollectionUtils.IsNullOrEmptyIList(inter)) {
-                                                            var intersect = pr1Loelf.Intersect(cOnPlane, false);
+                                                            var intersect = pr1Left.Intersect(cOnPlane, false);
                                                             if (intersect != null) {
                                                                 toNailerConnectionsIsEmpty = true;
                                                                 inter = new() { intersect };
@@ -663,7 +663,7 @@ namespace SolneDex.CncWood.Service.CncDataFormat
                                                                     var crossingStart = sidingLeft.Intersect(nailerLines.Item1, true);
                                                                     var crossingEnd = sidingRight.Intersect(nailerLines.Item1, true);
                                                                     var crossingOnNailer = crossingStart.NewLine(crossingEnd, true) as Line;
-                                                                    var nailerLeftOnSiding = pr1Loelf.Intersect(cOnPlane, true);
+                                                                    var nailerLeftOnSiding = pr1Left.Intersect(cOnPlane, true);
                                                                     var nailerRightOnSiding = pr1Right.Intersect(cOnPlane, true);
                                                                     var crossingOnSiding = nailerLeftOnSiding.NewLine(nailerRightOnSiding, true) as Line;
 
@@ -825,10 +825,10 @@ namespace SolneDex.CncWood.Service.CncDataFormat
                             || markingConfig.PlatesMarkingRules.CommonNamingRule.PrintMembersPositions == true)) {
                             // Marks whose target is not a member of this layer are skipped, for
                             // example a member already moved into a sub-frame.
-                            var memddd = Members.Find(x => x.ParsedBeam != null && x.ParsedBeam.ParsedBeam != null && x.ParsedBeam.ParsedBeam.E != null && x.ParsedBeam.ParsedBeam.E.UniqueId == e.MarkedUID);
-                            if (memddd != null) {
+                            var markedMember = Members.Find(x => x.ParsedBeam != null && x.ParsedBeam.ParsedBeam != null && x.ParsedBeam.ParsedBeam.E != null && x.ParsedBeam.ParsedBeam.E.UniqueId == e.MarkedUID);
+                            if (markedMember != null) {
                                 markingstud.Add(new PositionMarking() {
-                                    MarkedMember = memddd,
+                                    MarkedMember = markedMember,
                                     Marking = e,
                                 });
                             }
