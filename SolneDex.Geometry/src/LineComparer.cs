@@ -12,19 +12,17 @@ namespace SolneDex.Geometry
 
     public int GetHashCode(Line obj)
     {
-      string str;
       try
       {
         // Hash comes from both end points as text, in order, so swapping the ends changes the
         // hash.
-        str = CurveUtils.GetEndPoint(obj, 0).ToString() + CurveUtils.GetEndPoint(obj, 1).ToString();
-        return str.GetHashCode();
+        return (CurveUtils.GetEndPoint(obj, 0).ToString() + CurveUtils.GetEndPoint(obj, 1).ToString()).GetHashCode();
       }
       catch
       {
       }
       // Reached only when reading an end point throws; the hash is then per instance.
-      return ((object) obj).GetHashCode();
+      return obj.GetHashCode();
     }
   }
 }

@@ -41,8 +41,7 @@ namespace SolneDex.CncWood.BuisnessLogic.PreExportDataCollection
 				if (!CollectionUtils.IsNullOrEmptyIList(_hostElements))
 				{
 					// One type holding the parameter is enough, even with an empty value.
-					bool isAvailable = _hostElements.Any((Element he) => ParameterUtilsAc.GetParameter_InstanceOrType(he, "CNC Export Configuration") != null);
-					return isAvailable;
+					return _hostElements.Any((Element he) => ParameterUtilsAc.GetParameter_InstanceOrType(he, "CNC Export Configuration") != null);
 				}
 			}
 			catch
